@@ -147,6 +147,28 @@ public class EditorTests
     }
 
     [Fact]
+    public void Double_clicking_warns_without_an_assessment_or_for_another_subject_and_No_keeps_the_row()
+    {
+        using (Sandbox box = new Sandbox())
+        using (Popups popups = new Popups("확 인", "확 인", "아니오"))
+        {
+            Form1 form = open();
+            double_click_lesson(form, 0);
+            click_assessment(form, 3);
+            control<ComboBox>(form, "comboBox_subj").SelectedIndex = 0;
+            double_click_lesson(form, 0);
+            click_assessment(form, 0);
+            double_click_lesson(form, 4);
+            Assert.Equal(new[] {
+                "클릭한 진도에 해당되는 수행평가를 오른쪽에서 먼저 선택하세요.",
+                "클릭한 과목과 선택된 수행평가의 과목이 일치하지 않습니다." }, popups.messages.Take(2));
+            Assert.StartsWith("클릭한 진도의 단원과", popups.messages[2]);
+            Assert.Equal(new[] { "1|3.2|101" }, box.rows("suh_s.mdb", "select aweekt, amd, sgno from 국어 where prim = 1"));
+            Assert.Equal(new[] { "3|3.16|302" }, box.rows("suh_s.mdb", "select aweekt, amd, sgno from 수학 where prim = 1"));
+        }
+    }
+
+    [Fact]
     public void Auto_adjust_moves_each_assessment_to_the_last_dated_lesson_of_its_unit()
     {
         using (Sandbox box = new Sandbox())

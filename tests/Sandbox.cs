@@ -64,7 +64,7 @@ public class Sandbox : IDisposable
     }
 
     /// <summary>
-    /// Rows of a table of an .mdb file in this folder, each a list of the columns asked for.
+    /// What sqlite3 prints for a query on an .mdb file of this folder: a line a row, columns joined by |.
     /// </summary>
     public string[] rows(string mdb, string sql)
     {
