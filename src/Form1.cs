@@ -1071,8 +1071,8 @@ namespace dravalio.schoolmaster.suh_sigiedit
 
         
         /// <summary>
-        /// userdir is read from usd.ini once and then cached. The source is dbname relative to the
-        /// current directory; db_path is not applied here. Any failure is swallowed.
+        /// userdir is read from usd.ini once and then cached. The source is dbname in db_path, or
+        /// relative to the current directory when db_path is empty. Any failure is swallowed.
         /// </summary>
         private void copy_db_to_user(string dbname)
         {
@@ -1082,7 +1082,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
                 {
                     userdir = inicls.IniControl.getIni(".\\usd.ini", "login", "user");
                 }
-                string ymdb = dbname;
+                string ymdb = db_path + dbname;
                 string usymd = userdir + "\\" + dbname;
                 File.Copy(ymdb, usymd, true);
             }
@@ -1103,7 +1103,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
                     userdir = inicls.IniControl.getIni(".\\usd.ini", "login", "user");
                 }
                 string usymd = userdir + "\\" + dbname;
-                string ymdb = dbname;
+                string ymdb = db_path + dbname;
                 File.Copy(usymd, ymdb, true);
             }
             catch
@@ -1232,10 +1232,12 @@ namespace dravalio.schoolmaster.suh_sigiedit
                 }
                 else if (BB == DialogResult.No)
                 {
+                    opf.Dispose();
                     return;
                 }
                 else if (BB == DialogResult.Cancel)
                 {
+                    opf.Dispose();
                     return;
                 }
                 opf.Dispose();
@@ -1252,6 +1254,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
             }
             catch
             {
+                loading = false;
                 show_popup_message("총주 설정이 잘못되었습니다.", kjuclass.Form1.image_selection.critical);
                 return;
             }
@@ -1291,7 +1294,14 @@ namespace dravalio.schoolmaster.suh_sigiedit
             drx.Close();
 
             // Week, month and calendar week come from the year_table row whose anow equals sgno,
-            // not from the grid.
+            // not from the grid. Without that row nothing is written.
+            if (aweekt == "" || mm == "" || ww == "")
+            {
+                CConnstr.Close();
+                CConsty.Close();
+                show_popup_message("총주 설정이 잘못되었습니다.", kjuclass.Form1.image_selection.critical);
+                return;
+            }
             OleDbCommand cmd = new OleDbCommand("update " + sbj + " set aweekt = " + aweekt
                 + ", asigim = " + mm
                 + ", asigiw = " + ww
@@ -1356,10 +1366,12 @@ namespace dravalio.schoolmaster.suh_sigiedit
             }
             else if (BB == DialogResult.No)
             {
+                opf.Dispose();
                 return;
             }
             else if (BB == DialogResult.Cancel)
             {
+                opf.Dispose();
                 return;
             }
             opf.Dispose();

@@ -62,11 +62,18 @@ public class EditorTests
     public void Caller_settings_give_the_database_folder_and_semester_2()
     {
         using (Sandbox box = new Sandbox(dbfolder: "db"))
+        using (new Popups("아니오"))
         {
             Form1 form = open(Path.Combine(box.dir, "db") + Path.DirectorySeparatorChar, "2");
             Assert.True(control<RadioButton>(form, "radioButton_2hak").Checked);
             Assert.Equal(new[] { "8.10", "8.17", "8.24", "" }, column(control<DataGridView>(form, "dataGridView1"), "Column3"));
             Assert.Equal(new[] { "26", "27", "25" }, column(control<DataGridView>(form, "dataGridView2"), "Column8"));
+
+            // The snapshot and the roll-back on No use the files in that folder.
+            pick_week(form, 0, "24");
+            Assert.Equal(new[] { "24" }, box.rows("db/suh_s.mdb", "select aweekt from 국어 where prim = 4"));
+            form.Close();
+            Assert.Equal(new[] { "26" }, box.rows("db/suh_s.mdb", "select aweekt from 국어 where prim = 4"));
         }
     }
 
@@ -130,7 +137,7 @@ public class EditorTests
     public void Double_clicking_a_lesson_moves_the_selected_assessment_there()
     {
         using (Sandbox box = new Sandbox())
-        using (Popups popups = new Popups("확 인", "예"))
+        using (Popups popups = new Popups("확 인", "예", "예", "확 인"))
         {
             Form1 form = open();
             click_assessment(form, 0);
@@ -143,6 +150,12 @@ public class EditorTests
             Assert.StartsWith("클릭한 진도의 단원과", popups.messages[1]);
             Assert.Equal(new[] { "2|3|2|3.10|211" }, box.rows("suh_s.mdb", "select aweekt, asigim, asigiw, amd, sgno from 국어 where prim = 1"));
             Assert.Equal("2", control<DataGridView>(form, "dataGridView2")["Column8", 0].Value);
+
+            // A lesson whose sgno has no year_table row leaves the assessment as it was.
+            box.rows("year_table.mdb", "delete from year_table where anow = 301");
+            double_click_lesson(form, 5);
+            Assert.Equal("총주 설정이 잘못되었습니다.", popups.messages[3]);
+            Assert.Equal(new[] { "2|3|2|3.10|211" }, box.rows("suh_s.mdb", "select aweekt, asigim, asigiw, amd, sgno from 국어 where prim = 1"));
         }
     }
 
