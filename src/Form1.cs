@@ -281,7 +281,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
                 {
                     // Overwrites the working suh_s.mdb with the user copy. Every edit made since
                     // the last copy is dropped.
-                    copy_db_form_user("suh_s.mdb");
+                    copy_db_from_user("suh_s.mdb");
                 }
                 else if (BB == DialogResult.Cancel)
                 {
@@ -1094,7 +1094,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
         /// <summary>
         /// Same path rules as copy_db_to_user, in the other direction.
         /// </summary>
-        private void copy_db_form_user(string dbname)
+        private void copy_db_from_user(string dbname)
         {
             try
             {
