@@ -467,15 +467,15 @@ namespace dravalio.schoolmaster.suh_sigiedit
             {
                 ConsStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db_path + "sj" + hakgi + ".mdb";
             }
-            OleDbConnection CConsjstr = new OleDbConnection(ConsStr);
-            CConsjstr.Open();
-            OleDbConnection CConnstr = new OleDbConnection(ConStry);
-            CConnstr.Open();
+            OleDbConnection Connsj = new OleDbConnection(ConsStr);
+            Connsj.Open();
+            OleDbConnection Conny = new OleDbConnection(ConStry);
+            Conny.Open();
 
-            load_sj(sub, hakgi, dan, CConsjstr, CConnstr);
+            load_sj(sub, hakgi, dan, Connsj, Conny);
 
-            CConsjstr.Close();
-            CConnstr.Close();
+            Connsj.Close();
+            Conny.Close();
         }
 
         private void load_sj(string sub, string hakgi, string dan, OleDbConnection Connsj, OleDbConnection Conny)
@@ -605,12 +605,12 @@ namespace dravalio.schoolmaster.suh_sigiedit
             {
                 ConsStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db_path + "suh_s.mdb";
             }
-            OleDbConnection CConnstr = new OleDbConnection(ConsStr);
-            CConnstr.Open();
+            OleDbConnection Connsuh = new OleDbConnection(ConsStr);
+            Connsuh.Open();
 
-            load_suh(hakgi, CConnstr);
+            load_suh(hakgi, Connsuh);
 
-            CConnstr.Close();
+            Connsuh.Close();
             loading = false;
         }
 
@@ -918,13 +918,13 @@ namespace dravalio.schoolmaster.suh_sigiedit
             {
                 ConsStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db_path + "suh_s.mdb";
             }
-            OleDbConnection CConnstr = new OleDbConnection(ConsStr);
-            CConnstr.Open();
-            OleDbConnection CConnstr2 = new OleDbConnection(ConStry);
-            CConnstr2.Open();
-            save_db(rr, CConnstr, CConnstr2);
-            CConnstr.Close();
-            CConnstr2.Close();
+            OleDbConnection Connsuh = new OleDbConnection(ConsStr);
+            Connsuh.Open();
+            OleDbConnection Conny = new OleDbConnection(ConStry);
+            Conny.Open();
+            save_db(rr, Connsuh, Conny);
+            Connsuh.Close();
+            Conny.Close();
         }
 
         private void save_db(int rr, OleDbConnection Conn, OleDbConnection Conny)
@@ -1269,10 +1269,10 @@ namespace dravalio.schoolmaster.suh_sigiedit
             {
                 ConsStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db_path + "suh_s.mdb";
             }
-            OleDbConnection CConnstr = new OleDbConnection(ConsStr);
-            CConnstr.Open();
-            OleDbConnection CConsty = new OleDbConnection(ConStry);
-            CConsty.Open();
+            OleDbConnection Connsuh = new OleDbConnection(ConsStr);
+            Connsuh.Open();
+            OleDbConnection Conny = new OleDbConnection(ConStry);
+            Conny.Open();
 
             string prim = dataGridView2["Column10", rr].FormattedValue.ToString();
             string sbj = dataGridView2["Column5", rr].FormattedValue.ToString();
@@ -1281,7 +1281,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
             string mmdd = "";
             string ww = "";
             string aweekt = "";
-            OleDbCommand cmdx = new OleDbCommand("Select adate, aweekt, amm, mweek From year_table Where anow = ?", CConsty);
+            OleDbCommand cmdx = new OleDbCommand("Select adate, aweekt, amm, mweek From year_table Where anow = ?", Conny);
             cmdx.Parameters.AddWithValue("@anow", sgno);
             OleDbDataReader drx = cmdx.ExecuteReader();
             while (drx.Read())
@@ -1297,8 +1297,8 @@ namespace dravalio.schoolmaster.suh_sigiedit
             // not from the grid. Without that row nothing is written.
             if (aweekt == "" || mm == "" || ww == "")
             {
-                CConnstr.Close();
-                CConsty.Close();
+                Connsuh.Close();
+                Conny.Close();
                 show_popup_message("총주 설정이 잘못되었습니다.", kjuclass.Form1.image_selection.critical);
                 return;
             }
@@ -1307,12 +1307,12 @@ namespace dravalio.schoolmaster.suh_sigiedit
                 + ", asigiw = " + ww
                 + ", amd = ?"
                 + ", sgno = " + sgno
-                + " where prim = " + prim, CConnstr);
+                + " where prim = " + prim, Connsuh);
             cmd.Parameters.AddWithValue("@amd", mmdd);
             cmd.ExecuteNonQuery();
 
-            CConnstr.Close();
-            CConsty.Close();
+            Connsuh.Close();
+            Conny.Close();
 
         }
 
