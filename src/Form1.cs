@@ -754,10 +754,7 @@ namespace dravalio.schoolmaster.suh_sigiedit
                         }
                         catch
                         {
-                            int aa = dataGridView1.RowCount;
-                            int bb = dataGridView1.DisplayedRowCount(false);
-                            int cc = aa - bb;
-                            dataGridView1.FirstDisplayedScrollingRowIndex = cc;
+                            dataGridView1.FirstDisplayedScrollingRowIndex = dataGridView1.RowCount - dataGridView1.DisplayedRowCount(false);
                             break;
                         }
                     }
@@ -1141,9 +1138,9 @@ namespace dravalio.schoolmaster.suh_sigiedit
             catch
             {
             }
-            // Index 3 is Column8, the week combo. Committing lets CellValueChanged save without
-            // leaving the cell.
-            if (col == 3)
+            // Column8 is the week combo. Committing lets CellValueChanged save without leaving the
+            // cell.
+            if (col == Column8.Index)
             {
                 //값 변경후 바로 저장
                 dataGridView2.CommitEdit(DataGridViewDataErrorContexts.CurrentCellChange);
