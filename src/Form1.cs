@@ -676,14 +676,14 @@ namespace dravalio.schoolmaster.suh_sigiedit
             // including after a semester switch, reuse it.
             if (jundam_suhlist.Count == 0)
             {
-                DataTable ss = Connsuh.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-                for (int i = 0; i < ss.Rows.Count; i++)
+                DataTable tables = Connsuh.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                for (int i = 0; i < tables.Rows.Count; i++)
                 {
                     // Column 2 of the OLE DB Tables schema rowset is TABLE_NAME.
-                    string aa = ss.Rows[i].ItemArray[2].ToString();
-                    if (!aa.Contains("TMPCLP") && !aa.Contains("ex") && aa != "print" && aa != "spp")
+                    string table = tables.Rows[i].ItemArray[2].ToString();
+                    if (!table.Contains("TMPCLP") && !table.Contains("ex") && table != "print" && table != "spp")
                     {
-                        jundam_suhlist.Add(aa);
+                        jundam_suhlist.Add(table);
                     }
                 }
             }
@@ -1313,11 +1313,11 @@ namespace dravalio.schoolmaster.suh_sigiedit
 
         }
 
-        private void show_popup_message(string aa, kjuclass.Form1.image_selection icon)
+        private void show_popup_message(string message, kjuclass.Form1.image_selection icon)
         {
             kjuclass.Form1 opf = new kjuclass.Form1((int)kjuclass.Form1.poptype.one_just_press,
                 true
-                , aa
+                , message
                 , "확 인"
                 , "아니오"
                 , "취소"

@@ -24,15 +24,15 @@ namespace kjuclass
         private readonly int buttons;
         private readonly string message;
         private readonly string[] button_texts;
-        private readonly poptext_aligion aligion;
+        private readonly poptext_aligion alignment;
 
-        public Form1(int type, bool topmost, string message, string yes, string no, string cancel, poptext_aligion aligion)
+        public Form1(int type, bool topmost, string message, string yes, string no, string cancel, poptext_aligion alignment)
         {
             this.buttons = type;
             this.TopMost = topmost;
             this.message = message;
             this.button_texts = new string[] { yes, no, cancel };
-            this.aligion = aligion;
+            this.alignment = alignment;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -59,7 +59,7 @@ namespace kjuclass
             label.Location = new Point(x, 15);
             this.Controls.Add(label);
             Size text = label.PreferredSize;
-            if (aligion == poptext_aligion.center)
+            if (alignment == poptext_aligion.center)
             {
                 label.TextAlign = ContentAlignment.MiddleCenter;
             }
